@@ -7,7 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.Web;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 
 namespace LANRONOR
 {

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.Net.NetworkInformation;
 using System.Management;
 using LitJson;
-using Weeny.Framework.Commons;
 using ListControls;
 
 namespace LANRONOR
@@ -74,7 +73,7 @@ namespace LANRONOR
         private void funYasuoThread(object obj)
         {
             string temp = System.AppDomain.CurrentDomain.BaseDirectory;
-            temp = Path.Combine(temp, "temp\\");
+            temp = Path.Combine(temp, "temp" + Path.DirectorySeparatorChar);
             try
             {
                 label18.Text = "正在压缩";

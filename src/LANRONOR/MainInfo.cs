@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Net;
 using System.IO;
-using ThoughtWorks.QRCode.Codec;
 using System.Runtime.InteropServices;
 using System.Web;
 

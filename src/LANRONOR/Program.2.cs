@@ -48,7 +48,7 @@ namespace LANRONOR
 
         static void RunForm(string[] args)
         {
-            if(args != null && args.Length >= 1)
+            if(args != null && args.Length >= 2)
             {
                 string fileName = args[1];
                 // args[0] selects the mode ("-y" compress, "-j" extract) and args[1] is the file

@@ -6,22 +6,13 @@ using System.Reflection;//反射文件
 using System.IO;//读写文件
 using System.Management;//主板、计算机信息
 using System.Windows.Forms;//窗体
-using LANRONOR.Reg;
-using BLL.Common;
-using ucFormd;
 using System.Threading;
-using LANRONOR.SelfUpdata;
-using Gecko;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using LANRONOR.Properties;
 using System.Diagnostics;
 using ListControls;
-using anrender.ucpop;
 using ICSharpCode.SharpZipLib.Zip;
-using ThoughtWorks.QRCode.Codec;
-using Gecko.Events;
-using Gecko.DOM;
 
 namespace LANRONOR
 {
