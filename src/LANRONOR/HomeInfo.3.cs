@@ -180,9 +180,9 @@ namespace LANRONOR
         /// </summary>
         private void UpdateButton()
         {
-            if (lkOpenYasuoURL.InvokeRequired)
+            if (this.InvokeRequired)
             {
-                lkOpenYasuoURL.Invoke(new Action(() =>
+                this.Invoke(new Action(() =>
                 {
                     lkOpenYasuoURL.Visible = true;
                 }));

@@ -1307,7 +1307,6 @@ namespace LANRONOR
             this.Controls.Add(this.plNavigation);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.pl_view);
-            this.pl_view.BringToFront();
             this.pl_yasuo_view.BringToFront();
             this.pl_view.BringToFront();
             this.DoubleBuffered = true;

@@ -669,7 +669,7 @@ namespace LANRONOR
 
         private void UpdateJieYaButton()
         {
-            linkLabel3.Invoke(new Action(() =>
+            this.Invoke(new Action(() =>
             {
                 linkLabel3.Visible = true;
             }));

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace LANRONOR
 {
     /// <summary>
-    /// 图片按钮：背景图片（悬停时由窗体更换）上显示标题文字。
+    /// 带边框的按钮：背景图片（悬停时由窗体更换）上显示标题文字。
     /// </summary>
     public class ucPicButtonBar : UserControl
     {

@@ -47,8 +47,11 @@ namespace ListControls
         public void AddFile(ItemInfomation item)
         {
             ListViewItem row = new ListViewItem(Path.GetFileName(item.FileFullPath));
-            row.SubItems.AddRange(new[] { item.FileSize, item.CompressSize, item.FileFormat, item.CompressionRatio,
-                item.Status == StatusType.Finish ? "完成" : "等待", "删除", "打开", "目录" });
+            foreach (string text in new[] { item.FileSize, item.CompressSize, item.FileFormat, item.CompressionRatio })
+            {
+                row.SubItems.Add(text ?? "");
+            }
+            row.SubItems.AddRange(new[] { item.Status == StatusType.Finish ? "完成" : "等待", "删除", "打开", "目录" });
             row.Tag = item;
             this.Items.Add(row);
         }

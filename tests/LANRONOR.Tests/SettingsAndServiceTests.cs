@@ -1,0 +1,88 @@
+using System.IO;
+using System.Net;
+using Xunit;
+
+namespace LANRONOR.Tests
+{
+    [Collection("app")]
+    public class SettingsAndServiceTests
+    {
+        private readonly VendorServer server;
+
+        public SettingsAndServiceTests(VendorServer server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public void IniValuesReadBackReplaceInPlaceAndMatchInAnyCase()
+        {
+            string file = Path.Combine(App.Dir, "IniTest.ini");
+            File.Delete(file);
+            Assert.Equal("", new Ini_config("IniTest.ini").Read_ini("Model", "Node"));
+
+            new Ini_config("IniTest.ini").Write_ini("Model", "1", "Node");
+            new Ini_config("IniTest.ini").Write_ini("nickname", "张三", "Node");
+            new Ini_config("IniTest.ini").Write_ini("model", "2", "Node");
+
+            Ini_config ini = new Ini_config("IniTest.ini");
+            Assert.Equal("2", ini.Read_ini("MODEL", "node"));
+            Assert.Equal("张三", ini.Read_ini("nickname", "Node"));
+            Assert.Equal("", ini.Read_ini("Model", "Other"));
+            Assert.Equal(new[] { "[Node]", "model=2", "nickname=张三" }, File.ReadAllLines(file));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void TrialCounterRoundTripsThroughTheRegistry()
+        {
+            App.Keeping(() =>
+            {
+                Common.WTRegedit("Compress360count", "3");
+                Assert.Equal("3", Common.GetRegistData("Compress360count"));
+                Assert.Equal("", Common.GetRegistData("NoSuchValue"));
+            });
+        }
+
+        [Fact]
+        public void MembershipIsRefusedUntilTheUserIsMarkedPaid()
+        {
+            Assert.NotEqual("lanronor_success", Common.GetUser("svc-user"));
+            Assert.Equal("lanronor_null", Common.GetUserDate("svc-user"));
+
+            server.Mark("paid", "svc-user", "2030-01-31");
+
+            Assert.Equal("lanronor_success", Common.GetUser("svc-user"));
+            Assert.Equal("2030-01-31", Common.GetUserDate("svc-user"));
+            Assert.Equal("lanronor_null", Common.GetExpireDate("svc-user"));
+        }
+
+        [Fact]
+        public void UserInfoIsParsedFromTheServiceAnswer()
+        {
+            OAuthUser user = Common.Get_UserInfo(Common.GetRefreshTokenResult("refresh"), "openid1234");
+
+            Assert.Equal("用户1234", user.nickname);
+            Assert.StartsWith("http://", user.headimgurl);
+        }
+
+        [Fact]
+        public void UnreachableServiceGivesTheAnswersCallersHandle()
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", 9);
+            try
+            {
+                Assert.NotEqual("lanronor_success", Common.GetUser("u"));
+                Assert.Equal("lanronor_null", Common.GetUserDate("u"));
+                Assert.Equal("lanronor_null", Common.GetProductUrl("1"));
+                Assert.Equal("", Common.GetRefreshTokenResult("r"));
+                Assert.Null(Common.Get_UserInfo("t", "u"));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
+        }
+    }
+}
