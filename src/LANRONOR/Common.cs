@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using System.IO;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
