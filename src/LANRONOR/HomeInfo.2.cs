@@ -1,4 +1,4 @@
-using ListControls;
+﻿using ListControls;
 using LANRONOR.Properties;
 using System;
 using System.Collections.Generic;
@@ -376,9 +376,8 @@ namespace LANRONOR
                     this.thread_yasuo.Abort();
                 }
                 // Environment.Exit ends the process immediately, so the Dispose after it does not
-                // run. Any save work must come before this line.
-                Application.Exit();
-                Application.ExitThread();
+                // run. Any save work must come before this line. Application.Exit is not called:
+                // it would close this form again and raise FormClosing once more.
                 Environment.Exit(0);
                 base.Dispose(true);
             }

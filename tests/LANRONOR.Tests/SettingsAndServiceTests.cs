@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using Xunit;
@@ -31,6 +32,35 @@ namespace LANRONOR.Tests
             Assert.Equal("", ini.Read_ini("Model", "Other"));
             Assert.Equal(new[] { "[Node]", "model=2", "nickname=张三" }, File.ReadAllLines(file));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void CloseButtonEndsTheProgramAndSavesTheSettings()
+        {
+            App.Keeping(() =>
+            {
+                string ini = Path.Combine(App.Dir, "Configuration.ini");
+                File.WriteAllText(ini, "[Node]\nCType=1\nInitDir=/srv/kept\nNcSelect=9\n");
+                ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(App.Dir, "Compress360.exe") + "\"") { UseShellExecute = false };
+                start.EnvironmentVariables["http_proxy"] = server.Proxy;
+                using (Process program = Process.Start(start))
+                {
+                    try
+                    {
+                        // pbClosed stands at (930, 8), 24 x 24, in the main window's title bar.
+                        Process.Start("xdotool", "search --sync --onlyvisible --name Compress360 sleep 1 mousemove --window %1 942 20 click 1").WaitForExit();
+                        Assert.True(program.WaitForExit(20000), "the program still runs after its close button");
+                    }
+                    finally
+                    {
+                        if (!program.HasExited)
+                        {
+                            program.Kill();
+                        }
+                    }
+                }
+                Assert.Equal(new[] { "[Node]", "CType=1", "InitDir=/srv/kept", "NcSelect=9", "NgMenu=0", "by=0", "FM=0", "Model=2" }, File.ReadAllLines(ini));
+            });
         }
 
         [Fact]

@@ -52,12 +52,15 @@ namespace LANRONOR.Tests
             }
         }
 
+        /// <summary>The http_proxy value that points a started program at the stand-in, as run.sh does.</summary>
+        public string Proxy => "http://127.0.0.1:" + port;
+
         /// <summary>A test's own call at the stand-in: /test/paid or /test/expire.</summary>
         public void Mark(string what, string uid, string date = null)
         {
             using (WebClient client = new WebClient { Proxy = null })
             {
-                client.UploadString("http://127.0.0.1:" + port + "/test/" + what + "?uid=" + uid + (date == null ? "" : "&date=" + date), "");
+                client.UploadString(Proxy + "/test/" + what + "?uid=" + uid + (date == null ? "" : "&date=" + date), "");
             }
         }
 
@@ -66,7 +69,7 @@ namespace LANRONOR.Tests
         {
             using (WebClient client = new WebClient { Proxy = null, Encoding = System.Text.Encoding.UTF8 })
             {
-                return client.DownloadString("http://127.0.0.1:" + port + "/test/logins");
+                return client.DownloadString(Proxy + "/test/logins");
             }
         }
 
