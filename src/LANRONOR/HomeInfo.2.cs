@@ -1034,29 +1034,21 @@ namespace LANRONOR
                     // over reading the file.
                     if (this.format == HomeInfo.FORMAT.File2IMG)
                     {
-                        // When a width tag exists, only the width box is refreshed. The height box
-                        // keeps its previous text in that case.
-                        if (e.Item.SubItems[1].Tag != null)
+                        // Both tags are read before either box is set, because setting a box
+                        // stores its text in the selected items' tags.
+                        object width = e.Item.SubItems[1].Tag;
+                        object height = e.Item.SubItems[2].Tag;
+                        if (width == null || height == null)
                         {
-                            this.txtWidth.Text = e.Item.SubItems[1].Tag.ToString();
+                            // A size not stored yet is the real image dimension. Disposing
+                            // releases the file handle.
+                            Bitmap bitmap = new Bitmap(itemInfomation.FileFullPath);
+                            width = width ?? bitmap.Size.Width;
+                            height = height ?? bitmap.Size.Height;
+                            bitmap.Dispose();
                         }
-                        else
-                        {
-                            if (e.Item.SubItems[2].Tag != null)
-                            {
-                                this.txtHeight.Text = e.Item.SubItems[2].Tag.ToString();
-                            }
-                            else
-                            {
-                                // This runs only when neither size has been stored yet, so the
-                                // real image dimensions fill both boxes. Disposing releases the
-                                // file handle.
-                                Bitmap bitmap = new Bitmap(itemInfomation.FileFullPath);
-                                this.txtWidth.Text = bitmap.Size.Width.ToString();
-                                this.txtHeight.Text = bitmap.Size.Height.ToString();
-                                bitmap.Dispose();
-                            }
-                        }
+                        this.txtWidth.Text = width.ToString();
+                        this.txtHeight.Text = height.ToString();
                     }
                 }
                 catch

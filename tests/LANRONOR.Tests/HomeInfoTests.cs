@@ -95,6 +95,37 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
+        public void SelectedImageShowsItsOwnSizeThenItsStoredProportion()
+        {
+            string dir = App.Folder();
+            foreach (var size in new[] { new System.Drawing.Size(200, 100), new System.Drawing.Size(400, 300) })
+            {
+                using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(size.Width, size.Height))
+                {
+                    image.Save(Path.Combine(dir, size.Width + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+            App.Keeping(() =>
+            {
+                using (HomeInfo home = App.Home("upbImage"))
+                {
+                    ListViewPlus list = (ListViewPlus)App.Get(home, "listViewPlus1");
+                    Func<string> boxes = () => ((TextBox)App.Get(home, "txtWidth")).Text + "x" + ((TextBox)App.Get(home, "txtHeight")).Text;
+                    Drop(home, "listViewPlus1_DragDrop", "System.String[]", Path.Combine(dir, "200.png"), Path.Combine(dir, "400.png"));
+                    list.Items[1].Selected = true;
+                    Assert.Equal("400x300", boxes());
+
+                    list.Items[1].Selected = false;
+                    ((TextBox)App.Get(home, "txtProportion")).Text = "50";
+                    Assert.Equal("100x50", boxes());
+
+                    list.Items[1].Selected = true;
+                    Assert.Equal("200x150", boxes());
+                }
+            });
+        }
+
+        [Fact]
         public void CompressPacksDroppedFilesBesideThemAndUsesAFreeRun()
         {
             string dir = App.Folder("a.txt", "b.txt");
