@@ -1277,6 +1277,7 @@ namespace LANRONOR
             // 
             // notifyIcon
             // 
+            this.notifyIcon.Icon = global::LANRONOR.Properties.Resources.logo;
             this.notifyIcon.Visible = false;
             this.notifyIcon.MouseClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon_MouseClick);
             this.notifyIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon_MouseDoubleClick);

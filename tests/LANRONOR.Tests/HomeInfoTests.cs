@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -123,6 +124,46 @@ namespace LANRONOR.Tests
                     Assert.Equal("200x150", boxes());
                 }
             });
+        }
+
+        [Fact]
+        public void MinimiseShowsTheTrayIconAndItsDoubleClickRestores()
+        {
+            // Minimising needs a window manager, and xvfb-run starts none.
+            Process wm = Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false });
+            try
+            {
+                App.Keeping(() =>
+                {
+                    using (HomeInfo home = App.Home())
+                    {
+                        NotifyIcon tray = (NotifyIcon)App.Get(home, "notifyIcon");
+                        // The click is repeated until the window manager, starting, takes it.
+                        Func<FormWindowState, Action, bool> reaches = (state, act) =>
+                        {
+                            DateTime end = DateTime.Now.AddSeconds(20);
+                            while (home.WindowState != state && DateTime.Now < end)
+                            {
+                                act();
+                                Thread.Sleep(500);
+                                Application.DoEvents();
+                            }
+                            return home.WindowState == state;
+                        };
+                        Assert.True(reaches(FormWindowState.Minimized, () => App.Call(home, "pbMini_MouseClick", home, App.LeftClick())));
+                        Assert.True(tray.Visible);
+                        Assert.NotNull(tray.Icon);
+
+                        App.Call(home, "notifyIcon_MouseDoubleClick", tray, App.LeftClick());
+                        Assert.True(reaches(FormWindowState.Normal, () => { }));
+                        Assert.False(tray.Visible);
+                    }
+                });
+            }
+            finally
+            {
+                wm.Kill();
+            }
         }
 
         [Fact]

@@ -109,6 +109,7 @@ namespace LANRONOR.Tests
                     Assert.Equal(new Size(800, 560), main.ClientSize);
                     Assert.True(main.btnActivate.Visible);
                     Assert.False(main.btnBuy.Visible);
+                    Assert.NotNull(((NotifyIcon)App.Get(main, "notifyIcon")).Icon);
                 }
             });
         }

@@ -137,6 +137,13 @@ namespace LANRONOR.Properties {
             }
         }
 
+        internal static System.Drawing.Icon logo {
+            get {
+                object obj = ResourceManager.GetObject("logo", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap logo28 {
             get {
                 object obj = ResourceManager.GetObject("logo28", resourceCulture);
