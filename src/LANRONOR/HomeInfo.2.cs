@@ -1,4 +1,4 @@
-﻿using ListControls;
+using ListControls;
 using LANRONOR.Properties;
 using System;
 using System.Collections.Generic;

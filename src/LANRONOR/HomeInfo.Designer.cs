@@ -540,6 +540,7 @@ namespace LANRONOR
             this.plimg.Location = new System.Drawing.Point(150, 555);
             this.plimg.Name = "plimg";
             this.plimg.Size = new System.Drawing.Size(480, 40);
+            this.plimg.Visible = false;
             // 
             // label8
             // 
@@ -602,6 +603,7 @@ namespace LANRONOR
             this.plimg_vip.Location = new System.Drawing.Point(150, 598);
             this.plimg_vip.Name = "plimg_vip";
             this.plimg_vip.Size = new System.Drawing.Size(480, 36);
+            this.plimg_vip.Visible = false;
             // 
             // label11
             // 

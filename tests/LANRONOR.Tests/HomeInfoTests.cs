@@ -34,8 +34,12 @@ namespace LANRONOR.Tests
         {
             App.Keeping(() =>
             {
-                using (HomeInfo home = App.Home("upbZip"))
+                using (HomeInfo home = App.Home())
                 {
+                    Assert.StartsWith("Word压缩", ((Label)App.Get(home, "lblTxt")).Text);
+                    Assert.False(Shown(home, "plimg") || Shown(home, "plimg_vip"));
+
+                    App.Call(home, "upbImage_Click", App.Get(home, "upbZip"), EventArgs.Empty);
                     Assert.True(Shown(home, "pl_decom") && !Shown(home, "pl_yasuo"));
                     Assert.StartsWith("解压文件", ((Label)App.Get(home, "lblTxt")).Text);
 
