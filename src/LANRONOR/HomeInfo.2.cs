@@ -304,9 +304,8 @@ namespace LANRONOR
         }
 
         /// <summary>
-        /// Maps a saved select number back to a format. These numbers do not line up with those
-        /// assigned in the click handlers for 8 and 9, so restoring those values gives a different
-        /// format.
+        /// Maps a saved select number back to a format, the number that the click handlers assign
+        /// to it.
         /// </summary>
         private void SelectNode(int select)
         {
@@ -338,6 +337,18 @@ namespace LANRONOR
                     return;
                 case 9:
                     this.format = HomeInfo.FORMAT.Decompression;
+                    return;
+                case 10:
+                    this.format = HomeInfo.FORMAT.PPT2PDF;
+                    return;
+                case 11:
+                    this.format = HomeInfo.FORMAT.Excel2PDF;
+                    return;
+                case 12:
+                    this.format = HomeInfo.FORMAT.File2XML;
+                    return;
+                case 13:
+                    this.format = HomeInfo.FORMAT.DOC2PDF;
                     return;
                 default:
                     return;
@@ -429,11 +440,11 @@ namespace LANRONOR
                         break;
                     case "upbFile2XML":
                         this.format = HomeInfo.FORMAT.File2XML;
-                        this.select = 8;
+                        this.select = 12;
                         break;
                     case "upbDoc2PDF":
                         this.format = HomeInfo.FORMAT.DOC2PDF;
-                        this.select = 9;
+                        this.select = 13;
                         break;
                     case "upbPPT2PDF":
                         this.format = HomeInfo.FORMAT.PPT2PDF;
@@ -488,7 +499,7 @@ namespace LANRONOR
                         break;
                     case "lblpdf2xml":
                         this.format = HomeInfo.FORMAT.File2XML;
-                        this.select = 8;
+                        this.select = 12;
                         break;
                 }
                 this.SetFT();
@@ -709,9 +720,10 @@ namespace LANRONOR
         private void listViewPlus1_DragDrop(object sender, DragEventArgs e)
         {
             bool flag = true;
-            // Dropped paths arrive as a string array. A drop in any other format adds nothing, but
-            // the start button is still enabled below.
-            string[] array = (string[])e.Data.GetData("System.String[]");
+            // Dropped paths arrive as a string array, or from the file manager in the file-drop
+            // format. A drop in any other format adds nothing, but the start button is still
+            // enabled below.
+            string[] array = (string[])e.Data.GetData("System.String[]") ?? (string[])e.Data.GetData(DataFormats.FileDrop);
             if (array != null)
             {
                 string[] array2 = array;

@@ -64,6 +64,9 @@ namespace LANRONOR
                         return;
                     }
                 }
+                // The start button is disabled before the thread starts, so a quick second click
+                // cannot start a second run.
+                ucYasuo.Enabled = false;
                 thread_yasuo = new Thread(new ParameterizedThreadStart(funYasuoThread));
                 thread_yasuo.IsBackground = true;
                 thread_yasuo.Start();
@@ -76,12 +79,14 @@ namespace LANRONOR
             temp = Path.Combine(temp, "temp" + Path.DirectorySeparatorChar);
             try
             {
-                label18.Text = "正在压缩";
-                label18.ForeColor = Color.Red;
-                ucYasuo.Enabled = false;
-                ucMerge1.Enabled = false;
-                this.AllowDrop = false;
-                ucPicClearBar1.Enabled = false;
+                this.Invoke(new Action(() =>
+                {
+                    label18.Text = "正在压缩";
+                    label18.ForeColor = Color.Red;
+                    ucMerge1.Enabled = false;
+                    this.AllowDrop = false;
+                    ucPicClearBar1.Enabled = false;
+                }));
                 string dest;
                 if (radioButton1.Checked == true)
                 {
@@ -93,22 +98,24 @@ namespace LANRONOR
                 {
                     dest = ucYasuoURL.OutText + "\\" + dest_name;
                 }
-                // This collapses doubled separators. For example, a chosen folder of "D:\" plus
-                // "\name" gives "D:\\name", which becomes "D:\name".
+                // This collapses doubled separators after the first character, so a network path
+                // keeps its leading "\\". For example, a chosen folder of "D:\" plus "\name" gives
+                // "D:\\name", which becomes "D:\name".
                 if (dest.Contains(@"\\"))
                 {
-                    dest = dest.Replace(@"\\", @"\");
+                    dest = dest.Substring(0, 1) + dest.Substring(1).Replace(@"\\", @"\");
                 }
 
                 string endType = "." + ddlYauoSux.Text;
                 dest = dest + endType;
                 //若已存在同名文件，则在文件名后追加时间数字
-                if (File.Exists(dest))
+                while (File.Exists(dest))
                 {
                     string destfilename = Path.GetDirectoryName(dest) + "\\" + Path.GetFileNameWithoutExtension(dest);
                     // The suffix is the sum of hour, minute, second and millisecond, not a
                     // timestamp. For example, 10:30:15.500 gives 10+30+15+500 = 555, so
-                    // "report.zip" becomes "report_555.zip".
+                    // "report.zip" becomes "report_555.zip". A suffixed name that exists too gets
+                    // a further suffix.
                     dest = destfilename + "_" + (DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond) + endType;
                 }
                 yasuodizhi = dest;
@@ -145,8 +152,15 @@ namespace LANRONOR
 
                     process.WaitForExit();    //等待压缩文件完成
 
-                    label18.Text = "压缩完成";
-                    UpdateButton();
+                    bool done = process.ExitCode == 0;
+                    this.Invoke(new Action(() =>
+                    {
+                        label18.Text = done ? "压缩完成" : "压缩失败";
+                    }));
+                    if (done)
+                    {
+                        UpdateButton();
+                    }
                     string num = Common.GetRegistData("Compress360count");
                     int count = 0;
                     int.TryParse(num, out count);
@@ -155,23 +169,33 @@ namespace LANRONOR
                     // -1.
                     count--;
                     Common.WTRegedit("Compress360count", count.ToString());
-
-                    label18.ForeColor = Color.Red;
-                    ucYasuo.Enabled = true;
-                    ucMerge1.Enabled = true;
-                    this.AllowDrop = true;
-                    ucPicClearBar1.Enabled = true;
                 }
 
             }
             catch (Exception x)
             {
-
+                this.Invoke(new Action(() =>
+                {
+                    label18.Text = "压缩失败";
+                    MessageBox.Show(x.Message);
+                }));
             }
             finally
             {
-                // The staging folder is emptied whether compression finished or threw.
-                CleartDir(temp);
+                // The controls come back and the staging folder is emptied whether compression
+                // finished or threw. A second run finds the folder already gone.
+                this.Invoke(new Action(() =>
+                {
+                    label18.ForeColor = Color.Red;
+                    ucYasuo.Enabled = true;
+                    ucMerge1.Enabled = true;
+                    this.AllowDrop = true;
+                    ucPicClearBar1.Enabled = true;
+                }));
+                if (Directory.Exists(temp))
+                {
+                    CleartDir(temp);
+                }
             }
         }
 
@@ -245,83 +269,100 @@ namespace LANRONOR
         }
         private void funYasuoDragDrop(object obj)
         {
-            DragEventArgs e = (DragEventArgs)obj;
-            // The string-array format is tried first, and the standard file-drop format is the
-            // fallback.
+            string[] filenames = (string[])obj;
+            if (filenames != null)
+            {
+                try
+                {
+                    string temp = System.AppDomain.CurrentDomain.BaseDirectory;
+                    temp = Path.Combine(temp, "temp\\");
+                    // Earlier staged content is removed so only the items from this drop are
+                    // packed.
+                    if (Directory.Exists(temp))
+                    {
+                        CleartDir(temp);
+                    }
+                    if (!Directory.Exists(temp)) //如果不存在就创建temp文件夹　　
+                    {
+                        Directory.CreateDirectory(temp);
+                    }
+                    string fileNames = "";
+                    foreach (string item in filenames)
+                    {
+
+                        string newFileName = temp + Path.GetFileName(item);
+                        if (Directory.Exists(item))//如果是一个文件夹
+                        {
+                            DirectoryInfo ChildDir = new DirectoryInfo(item);
+                            string fileName = ChildDir.Name;
+                            string newChildDir = temp + fileName;
+                            if (!Directory.Exists(newChildDir))
+                            {
+                                Directory.CreateDirectory(newChildDir);
+                            }
+                            CopyFolder(item, newChildDir);//递归
+                        }
+                        else
+                        {
+                            File.Copy(item, newFileName, true);
+                            File.SetAttributes(newFileName, FileAttributes.Normal);//去除文件的只读模式
+                        }
+                        // These fields end up holding the last dropped item, which drives both the
+                        // archive name and the "next to source" output folder.
+                        dest_name = item;
+                        directory_url = item;
+
+                        fileNames = fileNames + Path.GetFileName(item) + ",";
+                    }
+
+                    this.Invoke(new Action(() =>
+                    {
+                        lblYasuoFiles.Text = fileNames.TrimEnd(',');
+                    }));
+
+                    // With several items, the archive is named after the parent folder of the
+                    // last item. For example, D:\docs\a.txt and D:\docs\b.txt give "docs". Parent
+                    // is null only when that item is a drive root.
+                    if (filenames != null && filenames.Length > 1)
+                    {
+                        DirectoryInfo NowFolder = new DirectoryInfo(dest_name);
+                        DirectoryInfo parentDir = NowFolder.Parent;
+
+                        if (parentDir != null)
+                        {
+                            string FatherDir = parentDir.Name;//大注解：如果这个文件夹不是在磁盘根目录下，此为这级文件的上级目录名
+                            dest_name = FatherDir;
+                        }
+                        else
+                            dest_name = Path.GetFileNameWithoutExtension(dest_name);
+                    }
+                    else
+                        dest_name = Path.GetFileNameWithoutExtension(dest_name);
+                }
+                catch (Exception x)
+                {
+                    // A file that cannot be copied, such as a locked one, leaves nothing to pack.
+                    dest_name = "";
+                    this.Invoke(new Action(() =>
+                    {
+                        lblYasuoFiles.Text = "无";
+                        MessageBox.Show(x.Message);
+                    }));
+                }
+            }
+        }
+        private void pl_yasuo_DragDrop(object sender, DragEventArgs e)
+        {
+            // The dropped names are read here, while the drop's data is valid. The string-array
+            // format is tried first, and the standard file-drop format is the fallback.
             string[] filenames = (string[])e.Data.GetData("System.String[]");
             if (filenames == null)
             {
                 filenames = (string[])e.Data.GetData(DataFormats.FileDrop);
             }
-            if (filenames != null)
-            {
-                string temp = System.AppDomain.CurrentDomain.BaseDirectory;
-                temp = Path.Combine(temp, "temp\\");
-                // Earlier staged content is removed so only the items from this drop are packed.
-                if (Directory.Exists(temp))
-                {
-                    CleartDir(temp);
-                }
-                if (!Directory.Exists(temp)) //如果不存在就创建temp文件夹　　
-                {
-                    Directory.CreateDirectory(temp);
-                }
-                string fileNames = "";
-                foreach (string item in filenames)
-                {
-
-                    string newFileName = temp + Path.GetFileName(item);
-                    File.SetAttributes(item, FileAttributes.Normal);//去除文件的只读模式
-                    if (Directory.Exists(item))//如果是一个文件夹
-                    {
-                        DirectoryInfo ChildDir = new DirectoryInfo(item);
-                        string fileName = ChildDir.Name;
-                        string newChildDir = temp + fileName;
-                        if (!Directory.Exists(newChildDir))
-                        {
-                            Directory.CreateDirectory(newChildDir);
-                        }
-                        CopyFolder(item, newChildDir);//递归
-                    }
-                    else
-                    {
-                        File.Copy(item, newFileName, true);
-                    }
-                    // These fields end up holding the last dropped item, which drives both the
-                    // archive name and the "next to source" output folder.
-                    dest_name = item;
-                    directory_url = item;
-
-                    fileNames = fileNames + Path.GetFileName(item) + ",";
-                }
-
-                lblYasuoFiles.Text = fileNames.TrimEnd(',');
-
-                // With several items, the archive is named after the parent folder of the last
-                // item. For example, D:\docs\a.txt and D:\docs\b.txt give "docs". Parent is null
-                // only when that item is a drive root.
-                if (filenames != null && filenames.Length > 1)
-                {
-                    DirectoryInfo NowFolder = new DirectoryInfo(dest_name);
-                    DirectoryInfo parentDir = NowFolder.Parent;
-
-                    if (parentDir != null)
-                    {
-                        string FatherDir = parentDir.Name;//大注解：如果这个文件夹不是在磁盘根目录下，此为这级文件的上级目录名
-                        dest_name = FatherDir;
-                    }
-                    else
-                        dest_name = Path.GetFileNameWithoutExtension(dest_name);
-                }
-                else
-                    dest_name = Path.GetFileNameWithoutExtension(dest_name);
-            }
-        }
-        private void pl_yasuo_DragDrop(object sender, DragEventArgs e)
-        {
             thread_yasuo_add = new Thread(new ParameterizedThreadStart(funYasuoDragDrop));
             thread_yasuo_add.IsBackground = true;
-            thread_yasuo_add.Start(e);
+            thread_yasuo_add.Start(filenames);
         }
 
         /// <summary>
@@ -352,7 +393,10 @@ namespace LANRONOR
                 {
                     string name = System.IO.Path.GetFileName(folder);
                     string dest = System.IO.Path.Combine(destFolder, name);
-                    CopyFolder(folder, dest);//构建目标路径,递归复制文件
+                    if (CopyFolder(folder, dest) == 0)//构建目标路径,递归复制文件
+                    {
+                        return 0;
+                    }
                 }
                 return 1;
             }

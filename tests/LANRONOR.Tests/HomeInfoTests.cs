@@ -67,7 +67,7 @@ namespace LANRONOR.Tests
                 {
                     ListViewPlus list = (ListViewPlus)App.Get(home, "listViewPlus1");
                     string doc = Path.Combine(dir, "report.docx");
-                    Drop(home, "listViewPlus1_DragDrop", "System.String[]", doc, Path.Combine(dir, "notes.txt"));
+                    Drop(home, "listViewPlus1_DragDrop", DataFormats.FileDrop, doc, Path.Combine(dir, "notes.txt"));
                     var warned = App.Answering(DialogResult.OK, () => Drop(home, "listViewPlus1_DragDrop", "System.String[]", doc));
 
                     Assert.Single(warned);
@@ -174,19 +174,45 @@ namespace LANRONOR.Tests
         public void CompressPacksDroppedFilesBesideThemAndUsesAFreeRun()
         {
             string dir = App.Folder("a.txt", "b.txt");
+            string compressor = Path.Combine(App.Dir, "tool", "7z");
             App.Keeping(() =>
             {
                 Common.WTRegedit("Compress360count", "");
                 using (HomeInfo home = App.Home("ucDeCom"))
                 {
-                    Drop(home, "pl_yasuo_DragDrop", DataFormats.FileDrop, Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.txt"));
-                    App.Wait((Thread)App.Get(home, "thread_yasuo_add"));
-                    Compress(home);
+                    Func<string> state = () => ((Label)App.Get(home, "label18")).Text;
+                    // The worker must reach the controls through the window's own thread.
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    try
+                    {
+                        Drop(home, "pl_yasuo_DragDrop", DataFormats.FileDrop, Path.Combine(dir, "a.txt"), Path.Combine(dir, "b.txt"));
+                        App.Wait((Thread)App.Get(home, "thread_yasuo_add"));
+                        Compress(home);
 
-                    string archive = Path.Combine(dir, Path.GetFileName(dir) + ".zip");
-                    Assert.Equal(new[] { "a.txt", "b.txt" }, Directory.GetFiles(App.Unzip(archive)).Select(Path.GetFileName).OrderBy(n => n));
-                    Assert.Equal(4, App.TrialCount);
-                    Assert.True(((Control)App.Get(home, "lkOpenYasuoURL")).Visible);
+                        string archive = Path.Combine(dir, Path.GetFileName(dir) + ".zip");
+                        Assert.Equal(new[] { "a.txt", "b.txt" }, Directory.GetFiles(App.Unzip(archive)).Select(Path.GetFileName).OrderBy(n => n));
+                        Assert.Equal(4, App.TrialCount);
+                        Assert.True(((Control)App.Get(home, "lkOpenYasuoURL")).Visible);
+                        Assert.Equal("压缩完成", state());
+
+                        // A second start has nothing staged: the compressor warns, and that is shown.
+                        Compress(home);
+                        Assert.Equal("压缩失败", state());
+
+                        // Without the compressor the error is shown and the controls come back.
+                        File.Move(compressor, compressor + ".off");
+                        var shown = App.Answering(DialogResult.OK, () => Compress(home));
+                        Assert.Single(shown);
+                        Assert.True(((Control)App.Get(home, "ucYasuo")).Enabled);
+                    }
+                    finally
+                    {
+                        Control.CheckForIllegalCrossThreadCalls = false;
+                        if (File.Exists(compressor + ".off"))
+                        {
+                            File.Move(compressor + ".off", compressor);
+                        }
+                    }
                 }
             });
         }
