@@ -45,6 +45,7 @@ public class ZipExample
                     byte[] buffer = new byte[streamReader.Length];
                     // The whole file is read into memory in a single buffer sized to its length.
                     streamReader.Read(buffer, 0, buffer.Length);
+                    streamReader.Close();
                     // 打包到文件中
                     ZipEntry entry = new ZipEntry(fi.Name);
                     zipOutStream.PutNextEntry(entry);
@@ -69,7 +70,7 @@ public class ZipExample
                 Directory.CreateDirectory(targetPath);
             }
             DirectoryInfo dirInfo = new DirectoryInfo(targetPath);
-            dirInfo.Attributes = FileAttributes.Normal & FileAttributes.Directory;
+            dirInfo.Attributes = FileAttributes.Normal | FileAttributes.Directory;
             uploadZip.CreateEmptyDirectories = true;
             // An empty filter string extracts every entry.
             uploadZip.ExtractZip(zipFilePath, targetPath, "");

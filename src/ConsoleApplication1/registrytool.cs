@@ -42,6 +42,9 @@ namespace ConsoleApplication1
                 {
                     rk_cmd.SetValue("",callBackCommand); //菜单点击之后执行的命令为程序本身+"%1"
                 }
+                rk_cmd.Close();
+                exContext.Close();
+                rk_shell.Close();
             }
             catch
             {

@@ -52,7 +52,7 @@ namespace WinCompress360
             }
             string folder = this.rdbCustom.Checked && this.txtDir.Text != "" ? this.txtDir.Text : Path.GetDirectoryName(this.archive);
             string target = folder + "\\" + Path.GetFileNameWithoutExtension(this.archive);
-            if (Directory.Exists(target))
+            while (Directory.Exists(target))
             {
                 target = target + "_" + (DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond);
             }

@@ -92,8 +92,8 @@ namespace LANRONOR
         //login load
         private void LoginLoad(object parm)
         {
-            // PDFLoad fills encoding on a background thread while this method carries on, so every
-            // read of encoding below may still see string.Empty. IsBackground keeps the thread
+            // PDFLoad fills encoding on a background thread while this method carries on, so each
+            // read of encoding below first waits for it with Join. IsBackground keeps the thread
             // from holding the process open on exit.
             load_thread = new Thread(new ParameterizedThreadStart(PDFLoad));
             load_thread.IsBackground = true;
@@ -129,7 +129,11 @@ namespace LANRONOR
                                 btnActivate.Visible = false;
                                 btnUmlLogin.Visible = true;
 
-                                login_img = Image.FromStream(WebRequest.Create(image).GetResponse().GetResponseStream()).GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                                using (WebResponse response = WebRequest.Create(image).GetResponse())
+                                using (Image avatar = Image.FromStream(response.GetResponseStream()))
+                                {
+                                    login_img = avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                                }
                                 btnUmlLogin.ButtonText = mcm;
                                 btnUmlLogin.ButtonImage = login_img;
 
@@ -162,7 +166,11 @@ namespace LANRONOR
 
                         // The download blocks the UI thread. The picture is shrunk to 33x32 to fit
                         // the button.
-                        login_img = Image.FromStream(WebRequest.Create(image).GetResponse().GetResponseStream()).GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                        using (WebResponse response = WebRequest.Create(image).GetResponse())
+                        using (Image avatar = Image.FromStream(response.GetResponseStream()))
+                        {
+                            login_img = avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                        }
                         btnUmlLogin.ButtonText = nickname;
                         btnUmlLogin.ButtonImage = login_img;
 
@@ -212,7 +220,11 @@ namespace LANRONOR
                                 btnActivate.Visible = false;
                                 btnUmlLogin.Visible = true;
 
-                                login_img = Image.FromStream(WebRequest.Create(user.headimgurl).GetResponse().GetResponseStream()).GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                                using (WebResponse response = WebRequest.Create(user.headimgurl).GetResponse())
+                                using (Image avatar = Image.FromStream(response.GetResponseStream()))
+                                {
+                                    login_img = avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                                }
                                 btnUmlLogin.ButtonText = user.nickname;
                                 btnUmlLogin.ButtonImage = login_img;
 
@@ -232,6 +244,7 @@ namespace LANRONOR
                                     // Only WeChat non-members are reported to this endpoint, with
                                     // type 2 and the "by" value alongside the openid. The QQ and
                                     // type-3 paths send nothing.
+                                    load_thread.Join();
                                     Common.SendPostRequest("http://www.service.example/qq/RequestQQ.ashx", openid, encoding, user.nickname, 2, ini.Read_ini("by", "Node"));
                                     btnBuy.Visible = true;
                                 }
@@ -251,7 +264,11 @@ namespace LANRONOR
                         btnActivate.Visible = false;
                         btnUmlLogin.Visible = true;
 
-                        login_img = Image.FromStream(WebRequest.Create(login_img_path).GetResponse().GetResponseStream()).GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                        using (WebResponse response = WebRequest.Create(login_img_path).GetResponse())
+                        using (Image avatar = Image.FromStream(response.GetResponseStream()))
+                        {
+                            login_img = avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                        }
                         btnUmlLogin.ButtonText = nickname;
                         btnUmlLogin.ButtonImage = login_img;
 
@@ -268,6 +285,7 @@ namespace LANRONOR
                         {
                             pageSizeNum = 5;
 
+                            load_thread.Join();
                             Common.SendPostRequest("http://www.service.example/qq/RequestQQ.ashx", openid, encoding, nickname, 2, ini.Read_ini("by", "Node"));
                             btnBuy.Visible = true;
                         }
@@ -318,6 +336,7 @@ namespace LANRONOR
                 // the reply passed as the date.
                 string date = Common.GetExpireDate(openid);
                 if (date != "lanronor_null") {
+                    load_thread.Join();
                     ExpireTips et = new ExpireTips(this,1,buytype,encoding,date);
                     et.TopMost = true;
                     et.StartPosition = FormStartPosition.CenterScreen;
@@ -377,8 +396,9 @@ namespace LANRONOR
         private void ucVideo_MouseEnter(object sender, EventArgs e)
         {
             ucVideo.TitleForeColor = Color.FromArgb(40, 124, 176);
+            Graphics graphics = ucVideo.CreateGraphics();
             ControlPaint.DrawBorder(
-                      ucVideo.CreateGraphics(),
+                      graphics,
                       ucVideo.ClientRectangle,
                       Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid,  // Left 
@@ -388,13 +408,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucVideo_MouseLeave(object sender, EventArgs e)
         {
             ucVideo.TitleForeColor = Color.FromArgb(0, 0, 0);
+            Graphics graphics = ucVideo.CreateGraphics();
             ControlPaint.DrawBorder(
-                     ucVideo.CreateGraphics(),
+                     graphics,
                      ucVideo.ClientRectangle,
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid,  // Left
@@ -404,13 +426,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucMusic_MouseEnter(object sender, EventArgs e)
         {
             ucMusic.TitleForeColor = Color.FromArgb(40, 124, 176);
+            Graphics graphics = ucMusic.CreateGraphics();
             ControlPaint.DrawBorder(
-                      ucMusic.CreateGraphics(),
+                      graphics,
                       ucMusic.ClientRectangle,
                       Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid,  // Left 
@@ -420,13 +444,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucMusic_MouseLeave(object sender, EventArgs e)
         {
             ucMusic.TitleForeColor = Color.FromArgb(0, 0, 0);
+            Graphics graphics = ucMusic.CreateGraphics();
             ControlPaint.DrawBorder(
-                     ucMusic.CreateGraphics(),
+                     graphics,
                      ucMusic.ClientRectangle,
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid,  // Left
@@ -436,13 +462,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucIMG_MouseEnter(object sender, EventArgs e)
         {
             ucIMG.TitleForeColor = Color.FromArgb(40, 124, 176);
+            Graphics graphics = ucIMG.CreateGraphics();
             ControlPaint.DrawBorder(
-                     ucIMG.CreateGraphics(),
+                     graphics,
                      ucIMG.ClientRectangle,
                       Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid,  // Left 
@@ -452,13 +480,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucIMG_MouseLeave(object sender, EventArgs e)
         {
             ucIMG.TitleForeColor = Color.FromArgb(0, 0, 0);
+            Graphics graphics = ucIMG.CreateGraphics();
             ControlPaint.DrawBorder(
-                      ucIMG.CreateGraphics(),
+                      graphics,
                       ucIMG.ClientRectangle,
                       Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid,  // Left
@@ -468,13 +498,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucPDF_MouseEnter(object sender, EventArgs e)
         {
             ucPDF.TitleForeColor = Color.FromArgb(40, 124, 176);
+            Graphics graphics = ucPDF.CreateGraphics();
             ControlPaint.DrawBorder(
-                      ucPDF.CreateGraphics(),
+                      graphics,
                       ucPDF.ClientRectangle,
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid,  // Left 
@@ -484,13 +516,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucPDF_MouseLeave(object sender, EventArgs e)
         {
             ucPDF.TitleForeColor = Color.FromArgb(0, 0, 0);
+            Graphics graphics = ucPDF.CreateGraphics();
             ControlPaint.DrawBorder(
-                     ucPDF.CreateGraphics(),
+                     graphics,
                      ucPDF.ClientRectangle,
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid,  // Left
@@ -500,13 +534,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucFile2PDF_MouseEnter(object sender, EventArgs e)
         {
             ucFile2PDF.TitleForeColor = Color.FromArgb(40, 124, 176);
+            Graphics graphics = ucFile2PDF.CreateGraphics();
             ControlPaint.DrawBorder(
-                      ucFile2PDF.CreateGraphics(),
+                      graphics,
                       ucFile2PDF.ClientRectangle,
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid,  // Left 
@@ -516,13 +552,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucFile2PDF_MouseLeave(object sender, EventArgs e)
         {
             ucFile2PDF.TitleForeColor = Color.FromArgb(0, 0, 0);
+            Graphics graphics = ucFile2PDF.CreateGraphics();
             ControlPaint.DrawBorder(
-                     ucFile2PDF.CreateGraphics(),
+                     graphics,
                      ucFile2PDF.ClientRectangle,
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid,  // Left
@@ -532,13 +570,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucFile_MouseEnter(object sender, EventArgs e)
         {
             ucFile.TitleForeColor = Color.FromArgb(40, 124, 176);
+            Graphics graphics = ucFile.CreateGraphics();
             ControlPaint.DrawBorder(
-                      ucFile.CreateGraphics(),
+                      graphics,
                       ucFile.ClientRectangle,
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid,  // Left 
@@ -548,13 +588,15 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(40, 124, 176),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucFile_MouseLeave(object sender, EventArgs e)
         {
             ucFile.TitleForeColor = Color.FromArgb(0, 0, 0);
+            Graphics graphics = ucFile.CreateGraphics();
             ControlPaint.DrawBorder(
-                     ucFile.CreateGraphics(),
+                     graphics,
                      ucFile.ClientRectangle,
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid,  // Left
@@ -564,6 +606,7 @@ namespace LANRONOR
                         2, ButtonBorderStyle.Solid,  // Right
                        Color.FromArgb(221, 221, 221),
                         2, ButtonBorderStyle.Solid);  // Bottom
+            graphics.Dispose();
         }
 
         private void ucVideo_MouseClick(object sender, MouseEventArgs e)

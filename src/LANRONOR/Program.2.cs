@@ -74,9 +74,6 @@ namespace LANRONOR
                         }
                         string sourceFile = tempPath + Path.GetFileName(fileName);
                        
-                        // Clearing attributes such as read-only on the source first keeps them
-                        // from blocking the copy.
-                        File.SetAttributes(fileName, FileAttributes.Normal);
                         if (Directory.Exists(fileName))
                         {
                             DirectoryInfo dirinfo = new DirectoryInfo(fileName);
@@ -93,6 +90,9 @@ namespace LANRONOR
                             // Overwrite is on, so a staged file with the same name is replaced
                             // rather than causing an error.
                             File.Copy(fileName, sourceFile, true);
+                            // Attributes such as read-only are cleared on the staged copy, not on
+                            // the user's own file, so they do not block a later overwrite.
+                            File.SetAttributes(sourceFile, FileAttributes.Normal);
                         }
                         return;
                     }
@@ -111,7 +111,6 @@ namespace LANRONOR
                         Directory.CreateDirectory(tempPath1);
                     }                       
                     string sourceFile1 = tempPath1 + Path.GetFileName(fileName);
-                    File.SetAttributes(fileName, FileAttributes.Normal);
                     if (Directory.Exists(fileName))
                     {
                         DirectoryInfo dirinfo = new DirectoryInfo(fileName);
@@ -127,6 +126,7 @@ namespace LANRONOR
                     else
                     {
                         File.Copy(fileName, sourceFile1, true);
+                        File.SetAttributes(sourceFile1, FileAttributes.Normal);
                     }
                     // The window gets the full argument list, and its staged copy already sits in
                     // ziptemp.

@@ -78,21 +78,25 @@ namespace LANRONOR
             this.ucLANRONOR.PriceForeColor = Color.FromArgb(0, 114, 255);
             // The hover border is drawn with CreateGraphics and is not kept: the next Paint
             // redraws the grey border over it.
-            ControlPaint.DrawBorder(this.ucLANRONOR.CreateGraphics(), ucLANRONOR.ClientRectangle,
+            Graphics graphics = this.ucLANRONOR.CreateGraphics();
+            ControlPaint.DrawBorder(graphics, ucLANRONOR.ClientRectangle,
              Color.FromArgb(62, 175, 0), 1, ButtonBorderStyle.Solid,//左边
              Color.FromArgb(62, 175, 0), 1, ButtonBorderStyle.Solid,//上边
              Color.FromArgb(62, 175, 0), 1, ButtonBorderStyle.Solid,//右边
              Color.FromArgb(62, 175, 0), 1, ButtonBorderStyle.Solid);//底边
+            graphics.Dispose();
         }
 
         private void ucLANRONOR_MouseLeave(object sender, EventArgs e)
         {
             this.ucLANRONOR.PriceForeColor = Color.FromArgb(102, 102, 102);
-            ControlPaint.DrawBorder(this.ucLANRONOR.CreateGraphics(), ucLANRONOR.ClientRectangle,
+            Graphics graphics = this.ucLANRONOR.CreateGraphics();
+            ControlPaint.DrawBorder(graphics, ucLANRONOR.ClientRectangle,
                  Color.FromArgb(241, 241, 241), 1, ButtonBorderStyle.Solid,//左边
                  Color.FromArgb(241, 241, 241), 1, ButtonBorderStyle.Solid,//上边
                  Color.FromArgb(241, 241, 241), 1, ButtonBorderStyle.Solid,//右边
                  Color.FromArgb(241, 241, 241), 1, ButtonBorderStyle.Solid);//底边
+            graphics.Dispose();
         }
         private void ucLANRONOR_MouseClick_2(object sender, MouseEventArgs e)
         {
@@ -132,21 +136,25 @@ namespace LANRONOR
         private void ucHuifu360_MouseEnter(object sender, EventArgs e)
         {
             this.ucVieo360.PriceForeColor = Color.FromArgb(0, 114, 255);
-            ControlPaint.DrawBorder(this.ucVieo360.CreateGraphics(), ucVieo360.ClientRectangle,
+            Graphics graphics = this.ucVieo360.CreateGraphics();
+            ControlPaint.DrawBorder(graphics, ucVieo360.ClientRectangle,
              Color.FromArgb(62, 175, 0), 1, ButtonBorderStyle.Solid,//左边
              Color.FromArgb(62, 175, 0), 1, ButtonBorderStyle.Solid,//上边
              Color.FromArgb(62, 175, 0), 1, ButtonBorderStyle.Solid,//右边
              Color.FromArgb(62, 175, 0), 1, ButtonBorderStyle.Solid);//底边
+            graphics.Dispose();
         }
 
         private void ucHuifu360_MouseLeave(object sender, EventArgs e)
         {
             this.ucVieo360.PriceForeColor = Color.FromArgb(102, 102, 102);
-            ControlPaint.DrawBorder(this.ucVieo360.CreateGraphics(), ucVieo360.ClientRectangle,
+            Graphics graphics = this.ucVieo360.CreateGraphics();
+            ControlPaint.DrawBorder(graphics, ucVieo360.ClientRectangle,
                  Color.FromArgb(241, 241, 241), 1, ButtonBorderStyle.Solid,//左边
                  Color.FromArgb(241, 241, 241), 1, ButtonBorderStyle.Solid,//上边
                  Color.FromArgb(241, 241, 241), 1, ButtonBorderStyle.Solid,//右边
                  Color.FromArgb(241, 241, 241), 1, ButtonBorderStyle.Solid);//底边
+            graphics.Dispose();
         }
         #endregion  
         #region 建议
@@ -566,8 +574,9 @@ namespace LANRONOR
                     }
                 }
                 #endregion end
-                // A new thread is started per click; ucmOk is disabled only once the thread
-                // begins, so a quick second click can start a second run.
+                // ucmOk is disabled before the thread starts, so a quick second click cannot start
+                // a second run.
+                ucmOk.Enabled = false;
                 thread_jieya = new Thread(funJieya);
                 thread_jieya.IsBackground = true;
                 thread_jieya.Start();
@@ -580,10 +589,14 @@ namespace LANRONOR
         {
             if (list_packgenames.Count > 0)
             {
-                lblPross.Text = "解压中";
-                ucmOk.Enabled = false;
+                this.Invoke(new Action(() =>
+                {
+                    lblPross.Text = "解压中";
+                }));
                 string targetName = "";
-                foreach (var item in list_packgenames)
+                bool done = true;
+                // A copy of the list is unpacked, so the list can be cleared or added to meanwhile.
+                foreach (var item in list_packgenames.ToArray())
                 {
                     //解压到文件所在的当前目录下
                     targetName = "";
@@ -595,14 +608,13 @@ namespace LANRONOR
                     {
                         targetName = ucJieyaAddress.OutText + "\\" + Path.GetFileNameWithoutExtension(item);
                     }
-                    if (Directory.Exists(targetName))
+                    while (Directory.Exists(targetName))
                     {
                         string fileName = Path.GetDirectoryName(targetName) + "\\" + Path.GetFileNameWithoutExtension(targetName);
                         // When the target folder already exists, the suffix is the sum of hour,
                         // minute, second and millisecond, not a timestamp; 10:20:30.400 gives
-                        // 10+20+30+400 = "_460". Different times can give the same sum, and since
-                        // -aoa overwrites, a second run landing on an existing suffixed folder
-                        // replaces files in it.
+                        // 10+20+30+400 = "_460". Different times can give the same sum, so a
+                        // suffixed folder that exists too gets a further suffix.
                         targetName = fileName + "_" + (DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond); ;
 
                     }
@@ -641,15 +653,19 @@ namespace LANRONOR
                         // Archives are unpacked one after another: each extractor process must
                         // exit before the next archive starts.
                         process.WaitForExit();
+                        done = done && process.ExitCode == 0;
                     }
                     // Only the last archive's target folder is kept, so the "open" link shows the
                     // result of the final archive in the list.
                     jieyadizhi = targetName;
                     
                 }
-                ucmOk.Enabled = true;
-                lblPross.Text = "解压成功";
-                lblPross.ForeColor = Color.Red;
+                this.Invoke(new Action(() =>
+                {
+                    ucmOk.Enabled = true;
+                    lblPross.Text = done ? "解压成功" : "解压失败";
+                    lblPross.ForeColor = Color.Red;
+                }));
                 // One free use is taken per run, however many archives were in the list; a member
                 // run (isReg) also lowers the count here.
                 string isUsed = Common.GetRegistData("Compress360count");
@@ -657,7 +673,10 @@ namespace LANRONOR
                 int.TryParse(isUsed, out count);
                 count--;
                 Common.WTRegedit("Compress360count", count.ToString());
-                UpdateJieYaButton();
+                if (done)
+                {
+                    UpdateJieYaButton();
+                }
                 // Abort is called on thread_jieya, which is the thread running this method, so it
                 // ends itself after the work is done.
                 if (thread_jieya != null)
@@ -861,10 +880,10 @@ namespace LANRONOR
                         foreach (string temp in openFileDialog.FileNames)
                         {
                             string destPath2 = destPath + Path.GetFileName(temp);
-                            // Removes read-only on the user's own source file, not only on the
-                            // copy; an overwrite copy would fail on a read-only copy left in temp.
-                            File.SetAttributes(temp, FileAttributes.Normal);//移除只读属性
+                            // Read-only is removed from the copy, not from the user's own file, so
+                            // a later overwrite copy does not fail on it.
                             File.Copy(temp, destPath2, true);
+                            File.SetAttributes(destPath2, FileAttributes.Normal);//移除只读属性
 
                             dest_name = temp;
                             directory_url = temp;

@@ -82,7 +82,7 @@ namespace WinCompress360
                 return;
             }
             string dest = this.txtDir.Text + "\\" + this.txtName.Text;
-            if (File.Exists(dest + ".zip"))
+            while (File.Exists(dest + ".zip"))
             {
                 dest = dest + "_" + (DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond);
             }

@@ -13,7 +13,8 @@ namespace LANRONOR
         static Dictionary<String, Object> Assemblies = new Dictionary<string, object>();
         /// <summary>
         /// Each embedded assembly is handed out only once. After that its entry is null, so a
-        /// second request for the same name throws, just like a name that was never embedded.
+        /// second request for the same name returns null, just like a name that was never
+        /// embedded, and the runtime goes on with its own lookup.
         /// </summary>
         static System.Reflection.Assembly AssemblyResolve(object sender, ResolveEventArgs args)
         {
@@ -28,7 +29,7 @@ namespace LANRONOR
             }
             else
             {
-                throw new DllNotFoundException(name);
+                return null;
             }
         }
 
@@ -55,6 +56,7 @@ namespace LANRONOR
                         var stream = selfAssembly.GetManifestResourceStream(resName);
                         byte[] stream1 = new byte[stream.Length];
                         stream.Read(stream1, 0, (int)stream.Length);
+                        stream.Close();
                         // Every embedded dll is loaded right away. A resource that fails to load
                         // is skipped without notice.
                         Assembly assembly = System.Reflection.Assembly.Load(stream1);

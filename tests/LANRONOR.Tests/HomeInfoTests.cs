@@ -248,6 +248,7 @@ namespace LANRONOR.Tests
             string output = App.Folder();
             App.Keeping(() =>
             {
+                Common.WTRegedit("Compress360count", "");
                 using (HomeInfo home = App.Home("upbZip"))
                 {
                     ZipCommon.Run7z("a -tzip \"" + dir + "/one.zip\" \"" + dir + "/one.txt\"");
@@ -265,6 +266,22 @@ namespace LANRONOR.Tests
                     App.Wait((Thread)App.Get(home, "thread_jieya"));
                     Assert.Equal("two.txt", File.ReadAllText(Path.Combine(output, "two", "two.txt")));
                     Assert.True(((Control)App.Get(home, "linkLabel3")).Visible);
+
+                    // A wrong password is shown as a failure, with the worker reaching the
+                    // controls through the window's own thread.
+                    ((TextBox)App.Get(home, "txtJieYaPwd")).Text = "wrong";
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    try
+                    {
+                        App.Call(home, "ucmOk_MouseClick", home, App.LeftClick());
+                        App.Wait((Thread)App.Get(home, "thread_jieya"));
+                    }
+                    finally
+                    {
+                        Control.CheckForIllegalCrossThreadCalls = false;
+                    }
+                    Assert.Equal("解压失败", ((Label)App.Get(home, "lblPross")).Text);
+                    Assert.True(((Control)App.Get(home, "ucmOk")).Enabled);
                 }
             });
         }
