@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using System.Drawing;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
@@ -115,6 +116,18 @@ namespace LANRONOR
         private static string Answer(string text)
         {
             return string.IsNullOrWhiteSpace(text) ? "lanronor_null" : text;
+        }
+
+        /// <summary>
+        /// 下载头像并缩成 33x32 的按钮图；响应与原图用后释放，下载失败时异常交给调用方。
+        /// </summary>
+        public static Image GetAvatar(string url)
+        {
+            using (WebResponse response = WebRequest.Create(url).GetResponse())
+            using (Image avatar = Image.FromStream(response.GetResponseStream()))
+            {
+                return avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
+            }
         }
 
         /// <summary>

@@ -129,11 +129,7 @@ namespace LANRONOR
                                 btnActivate.Visible = false;
                                 btnUmlLogin.Visible = true;
 
-                                using (WebResponse response = WebRequest.Create(image).GetResponse())
-                                using (Image avatar = Image.FromStream(response.GetResponseStream()))
-                                {
-                                    login_img = avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
-                                }
+                                login_img = Common.GetAvatar(image);
                                 btnUmlLogin.ButtonText = mcm;
                                 btnUmlLogin.ButtonImage = login_img;
 
@@ -166,11 +162,7 @@ namespace LANRONOR
 
                         // The download blocks the UI thread. The picture is shrunk to 33x32 to fit
                         // the button.
-                        using (WebResponse response = WebRequest.Create(image).GetResponse())
-                        using (Image avatar = Image.FromStream(response.GetResponseStream()))
-                        {
-                            login_img = avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
-                        }
+                        login_img = Common.GetAvatar(image);
                         btnUmlLogin.ButtonText = nickname;
                         btnUmlLogin.ButtonImage = login_img;
 
@@ -220,11 +212,7 @@ namespace LANRONOR
                                 btnActivate.Visible = false;
                                 btnUmlLogin.Visible = true;
 
-                                using (WebResponse response = WebRequest.Create(user.headimgurl).GetResponse())
-                                using (Image avatar = Image.FromStream(response.GetResponseStream()))
-                                {
-                                    login_img = avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
-                                }
+                                login_img = Common.GetAvatar(user.headimgurl);
                                 btnUmlLogin.ButtonText = user.nickname;
                                 btnUmlLogin.ButtonImage = login_img;
 
@@ -264,11 +252,7 @@ namespace LANRONOR
                         btnActivate.Visible = false;
                         btnUmlLogin.Visible = true;
 
-                        using (WebResponse response = WebRequest.Create(login_img_path).GetResponse())
-                        using (Image avatar = Image.FromStream(response.GetResponseStream()))
-                        {
-                            login_img = avatar.GetThumbnailImage(33, 32, null, IntPtr.Zero);
-                        }
+                        login_img = Common.GetAvatar(login_img_path);
                         btnUmlLogin.ButtonText = nickname;
                         btnUmlLogin.ButtonImage = login_img;
 
