@@ -30,119 +30,119 @@ namespace LANRONOR
                 {
                     if (pageSet.Contains(","))
                     {
-                        string[] array = pageSet.Split(new char[]
+                        string[] pieces = pageSet.Split(new char[]
                         {
                             ','
                         });
-                        for (int i = 0; i < array.Length; i++)
+                        for (int i = 0; i < pieces.Length; i++)
                         {
-                            if (!array[i].Contains("-"))
+                            if (!pieces[i].Contains("-"))
                             {
-                                int item = 0;
+                                int page = 0;
                                 // A piece that fails to parse still adds 0 rather than being
                                 // skipped, so "1,x" gives [1,0]. Duplicates such as "2,2" are also
                                 // kept.
-                                int.TryParse(array[i], out item);
-                                list.Add(item);
+                                int.TryParse(pieces[i], out page);
+                                list.Add(page);
                             }
                             else
                             {
-                                string[] array2 = array[i].Split(new char[]
+                                string[] ends = pieces[i].Split(new char[]
                                 {
                                     '-'
                                 });
-                                int num = 0;
-                                int.TryParse(array2[0], out num);
-                                int num2 = 0;
+                                int first = 0;
+                                int.TryParse(ends[0], out first);
+                                int last = 0;
                                 // A piece with no text after the dash, such as "4-", parses the
                                 // end as 0. After the swap below, that gives every page from 0 to
                                 // 4.
-                                int.TryParse(array2[1], out num2);
+                                int.TryParse(ends[1], out last);
                                 // Reversed ranges are swapped, so "5-2" gives the same result as
                                 // "2-5". Equal ends give a single page.
-                                if (num >= num2)
+                                if (first >= last)
                                 {
-                                    int num3 = num;
-                                    num = num2;
-                                    num2 = num3;
+                                    int swap = first;
+                                    first = last;
+                                    last = swap;
                                 }
-                                for (int j = num; j <= num2; j++)
+                                for (int page = first; page <= last; page++)
                                 {
-                                    list.Add(j);
+                                    list.Add(page);
                                 }
                             }
                         }
                     }
                     else
                     {
-                        string[] array3 = pageSet.Split(new char[]
+                        string[] ends = pageSet.Split(new char[]
                         {
                             '-'
                         });
-                        if (array3.Length > 1)
+                        if (ends.Length > 1)
                         {
-                            int num4 = 0;
-                            int.TryParse(array3[0], out num4);
-                            int num5 = 0;
-                            int.TryParse(array3[1], out num5);
-                            if (num4 >= num5)
+                            int first = 0;
+                            int.TryParse(ends[0], out first);
+                            int last = 0;
+                            int.TryParse(ends[1], out last);
+                            if (first >= last)
                             {
-                                int num6 = num4;
-                                num4 = num5;
-                                num5 = num6;
+                                int swap = first;
+                                first = last;
+                                last = swap;
                             }
-                            for (int k = num4; k <= num5; k++)
+                            for (int page = first; page <= last; page++)
                             {
-                                list.Add(k);
+                                list.Add(page);
                             }
                         }
                         else
                         {
-                            int num7 = 0;
-                            int.TryParse(array3[0], out num7);
+                            int first = 0;
+                            int.TryParse(ends[0], out first);
                             // This loop runs exactly once and adds the single parsed value.
-                            for (int l = num7; l <= num7; l++)
+                            for (int page = first; page <= first; page++)
                             {
-                                list.Add(l);
+                                list.Add(page);
                             }
                         }
                     }
                 }
                 else if (pageSet.Contains(","))
                 {
-                    string[] array4 = pageSet.Split(new char[]
+                    string[] pieces = pageSet.Split(new char[]
                     {
                         ','
                     });
-                    for (int m = 0; m < array4.Length; m++)
+                    for (int i = 0; i < pieces.Length; i++)
                     {
-                        if (!array4[m].Contains("-"))
+                        if (!pieces[i].Contains("-"))
                         {
-                            int item2 = 0;
-                            int.TryParse(array4[m], out item2);
-                            list.Add(item2);
+                            int page = 0;
+                            int.TryParse(pieces[i], out page);
+                            list.Add(page);
                         }
                         else
                         {
-                            string[] array5 = array4[m].Split(new char[]
+                            string[] ends = pieces[i].Split(new char[]
                             {
                                 '-'
                             });
-                            int num8 = 0;
-                            int.TryParse(array5[0], out num8);
-                            int num9 = 0;
+                            int first = 0;
+                            int.TryParse(ends[0], out first);
+                            int last = 0;
                             // Only the first two dash-separated parts are read, so "1-3-9" is
                             // treated as "1-3".
-                            int.TryParse(array5[1], out num9);
-                            if (num8 >= num9)
+                            int.TryParse(ends[1], out last);
+                            if (first >= last)
                             {
-                                int num10 = num8;
-                                num8 = num9;
-                                num9 = num10;
+                                int swap = first;
+                                first = last;
+                                last = swap;
                             }
-                            for (int n = num8; n <= num9; n++)
+                            for (int page = first; page <= last; page++)
                             {
-                                list.Add(n);
+                                list.Add(page);
                             }
                         }
                     }
@@ -151,34 +151,34 @@ namespace LANRONOR
                 {
                     // With no comma present, the whole string is one piece. "7" gives [7], and
                     // "7-" gives 0 through 7.
-                    string[] array6 = pageSet.Split(new char[]
+                    string[] ends = pageSet.Split(new char[]
                     {
                         '-'
                     });
-                    if (array6.Length > 1)
+                    if (ends.Length > 1)
                     {
-                        int num11 = 0;
-                        int.TryParse(array6[0], out num11);
-                        int num12 = 0;
-                        int.TryParse(array6[1], out num12);
-                        if (num11 >= num12)
+                        int first = 0;
+                        int.TryParse(ends[0], out first);
+                        int last = 0;
+                        int.TryParse(ends[1], out last);
+                        if (first >= last)
                         {
-                            int num13 = num11;
-                            num11 = num12;
-                            num12 = num13;
+                            int swap = first;
+                            first = last;
+                            last = swap;
                         }
-                        for (int num14 = num11; num14 <= num12; num14++)
+                        for (int page = first; page <= last; page++)
                         {
-                            list.Add(num14);
+                            list.Add(page);
                         }
                     }
                     else
                     {
-                        int num15 = 0;
-                        int.TryParse(array6[0], out num15);
-                        for (int num16 = num15; num16 <= num15; num16++)
+                        int first = 0;
+                        int.TryParse(ends[0], out first);
+                        for (int page = first; page <= first; page++)
                         {
-                            list.Add(num16);
+                            list.Add(page);
                         }
                     }
                 }
@@ -192,7 +192,7 @@ namespace LANRONOR
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                HomeInfo.SendMessage(base.Handle, 274, 61449, 0);
+                SendMessage(this.Handle, 0x112, 0xf009, 0);
             }
         }
 
@@ -200,10 +200,10 @@ namespace LANRONOR
         {
             if (index >= 0)
             {
-                ItemInfomation itemInfomation = (ItemInfomation)this.listViewPlus1.Items[index].Tag;
+                ItemInfomation item = (ItemInfomation)this.listViewPlus1.Items[index].Tag;
                 // The path is removed from the duplicate guard before the row is removed, so the
                 // same file can be added again.
-                this.lstviews.Remove(itemInfomation.FileFullPath);
+                this.lstviews.Remove(item.FileFullPath);
                 this.listViewPlus1.RemoveFile(index);
                 // Deleting any row aborts the word and ppt worker threads, even if they are
                 // working on other rows.
@@ -251,23 +251,23 @@ namespace LANRONOR
 
         private void listViewPlus1_OnOpenDirectoryButtonClicked(int index)
         {
-            ItemInfomation itemInfomation = (ItemInfomation)this.listViewPlus1.Items[index].Tag;
-            string text = itemInfomation.FileFullPath;
-            if (itemInfomation.Status == StatusType.Finish)
+            ItemInfomation item = (ItemInfomation)this.listViewPlus1.Items[index].Tag;
+            string path = item.FileFullPath;
+            if (item.Status == StatusType.Finish)
             {
-                text = itemInfomation.FileFullConvertPath;
+                path = item.FileFullConvertPath;
                 // Doubled backslashes in the output path are collapsed before the path is handed
                 // to Explorer.
-                if (text.Contains("\\\\"))
+                if (path.Contains("\\\\"))
                 {
-                    text = text.Replace("\\\\", "\\");
+                    path = path.Replace("\\\\", "\\");
                 }
             }
             try
             {
                 // The /select switch opens Explorer with this file highlighted. It shows the
                 // source file until the item has finished, then the converted file.
-                string arguments = "/select," + text;
+                string arguments = "/select," + path;
                 Process.Start("explorer.exe", arguments);
             }
             catch
@@ -277,16 +277,16 @@ namespace LANRONOR
 
         private void listViewPlus1_OnOpenFileButtonClicked(int index)
         {
-            ItemInfomation itemInfomation = (ItemInfomation)this.listViewPlus1.Items[index].Tag;
-            string text = itemInfomation.FileFullPath;
+            ItemInfomation item = (ItemInfomation)this.listViewPlus1.Items[index].Tag;
+            string path = item.FileFullPath;
             // Finished items open their converted output; all others open the source file.
-            if (itemInfomation.Status == StatusType.Finish)
+            if (item.Status == StatusType.Finish)
             {
-                text = itemInfomation.FileFullConvertPath;
+                path = item.FileFullConvertPath;
             }
             try
             {
-                Process.Start(text);
+                Process.Start(path);
             }
             catch (Exception)
             {
@@ -360,17 +360,16 @@ namespace LANRONOR
             try
             {
                 // A function status of 2 is saved as 0, so it is not restored on the next start.
-                string text = this.functionStatus.ToString();
-                if (text == "2")
+                string status = this.functionStatus.ToString();
+                if (status == "2")
                 {
-                    text = "0";
+                    status = "0";
                 }
                 // The output folder, the last format selection and the menu state are saved to
                 // Configuration.ini, in section "Node", before shutdown.
-                Ini_config ini_config = new Ini_config("Configuration.ini");
-                ini_config.Write_ini("InitDir", this.txtPath.OutText, "Node");
-                ini_config.Write_ini("NcSelect", this.select.ToString(), "Node");
-                ini_config.Write_ini("NgMenu", text, "Node");
+                this.ini.Write_ini("InitDir", this.txtPath.OutText, "Node");
+                this.ini.Write_ini("NcSelect", this.select.ToString(), "Node");
+                this.ini.Write_ini("NgMenu", status, "Node");
                 if (this.process != null)
                 {
                     this.process.Kill();
@@ -405,10 +404,8 @@ namespace LANRONOR
         {
             if (e.Button == MouseButtons.Left)
             {
-                Control control = (Control)sender;
-                string name = control.Name;
-                string text = name;
-                switch (text)
+                string name = ((Control)sender).Name;
+                switch (name)
                 {
                     case "upbFile2Word":
                         this.format = HomeInfo.FORMAT.File2WORD;
@@ -464,10 +461,8 @@ namespace LANRONOR
         {
             if (e.Button == MouseButtons.Left)
             {
-                Control control = (Control)sender;
-                string name = control.Name;
-                string text = name;
-                switch (text)
+                string name = ((Control)sender).Name;
+                switch (name)
                 {
                     case "lblpdf2word":
                         this.format = HomeInfo.FORMAT.File2WORD;
@@ -513,9 +508,7 @@ namespace LANRONOR
         private void upbFile2Word_MouseLeave(object sender, EventArgs e)
         {
             PictureBox pictureBox = (PictureBox)sender;
-            string name = pictureBox.Name;
-            string text = name;
-            switch (text)
+            switch (pictureBox.Name)
             {
                 case "upbFile2Word":
                     if (this.format != HomeInfo.FORMAT.File2WORD)
@@ -560,19 +553,18 @@ namespace LANRONOR
         {
             PictureBox pictureBox = (PictureBox)sender;
             string name = pictureBox.Name;
-            string text = name;
             // The hover image is applied only to buttons that are not the current format.
-            if (text != null)
+            if (name != null)
             {
-                if (!(text == "upbFile2Word"))
+                if (name != "upbFile2Word")
                 {
-                    if (!(text == "upbFile2Excel"))
+                    if (name != "upbFile2Excel")
                     {
-                        if (!(text == "upbFile2PPT"))
+                        if (name != "upbFile2PPT")
                         {
-                            if (!(text == "upbFile2TXT"))
+                            if (name != "upbFile2TXT")
                             {
-                                if (!(text == "upbFile2IMG"))
+                                if (name != "upbFile2IMG")
                                 {
                                     return;
                                 }
@@ -643,17 +635,7 @@ namespace LANRONOR
         private void lklbMenu_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Flips functionStatus between 0 and 1. Any other value becomes 0.
-            HomeInfo homeInfo = this;
-            int num;
-            if (this.functionStatus != 0)
-            {
-                num = 0;
-            }
-            else
-            {
-                num = 1;
-            }
-            homeInfo.functionStatus = num;
+            this.functionStatus = this.functionStatus != 0 ? 0 : 1;
         }
 
         private void HomeInfo_SizeChanged(object sender, EventArgs e)
@@ -686,17 +668,7 @@ namespace LANRONOR
 
         private void btnfile2pdf_Click(object sender, EventArgs e)
         {
-            HomeInfo homeInfo = this;
-            int num;
-            if (this.functionStatus != 0)
-            {
-                num = 0;
-            }
-            else
-            {
-                num = 1;
-            }
-            homeInfo.functionStatus = num;
+            this.functionStatus = this.functionStatus != 0 ? 0 : 1;
         }
 
         private void notifyIcon_MouseClick(object sender, MouseEventArgs e)
@@ -719,28 +691,26 @@ namespace LANRONOR
 
         private void listViewPlus1_DragDrop(object sender, DragEventArgs e)
         {
-            bool flag = true;
+            bool msgflag = true;
             // Dropped paths arrive as a string array, or from the file manager in the file-drop
             // format. A drop in any other format adds nothing, but the start button is still
             // enabled below.
-            string[] array = (string[])e.Data.GetData("System.String[]") ?? (string[])e.Data.GetData(DataFormats.FileDrop);
-            if (array != null)
+            string[] files = (string[])e.Data.GetData("System.String[]") ?? (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (files != null)
             {
-                string[] array2 = array;
-                for (int i = 0; i < array2.Length; i++)
+                for (int i = 0; i < files.Length; i++)
                 {
-                    string text = array2[i];
-                    string text2 = Path.GetExtension(text);
-                    text2 = text2.ToLower();
+                    string file = files[i];
+                    string ext = Path.GetExtension(file).ToLower();
                     // Only these extensions are added as files. The check is case-insensitive
                     // because of the lower-casing above.
-                    if (!(text2 == ".pdf") && !(text2 == ".ppt") && !(text2 == ".pptx") && !(text2 == ".doc") && !(text2 == ".docx") && !(text2 == ".jpg") && !(text2 == ".jpeg") && !(text2 == ".gif") && !(text2 == ".bmp") && !(text2 == ".png") && !(text2 == ".wmv") && !(text2 == ".mp4") && !(text2 == ".avi") && !(text2 == ".flv"))
+                    if (ext != ".pdf" && ext != ".ppt" && ext != ".pptx" && ext != ".doc" && ext != ".docx" && ext != ".jpg" && ext != ".jpeg" && ext != ".gif" && ext != ".bmp" && ext != ".png" && ext != ".wmv" && ext != ".mp4" && ext != ".avi" && ext != ".flv")
                     {
                         // A path with no extension is treated as a folder and scanned. Other
                         // unsupported files are ignored without a message.
-                        if (string.IsNullOrEmpty(text2))
+                        if (string.IsNullOrEmpty(ext))
                         {
-                            this.GetFolder(text);
+                            this.GetFolder(file);
                         }
                     }
                     else
@@ -748,36 +718,36 @@ namespace LANRONOR
                         // lstviews is the duplicate guard. Every add must put the path in it, and
                         // every removal must take it out, or re-adding the file is blocked or
                         // allowed by mistake.
-                        if (this.lstviews.Contains(text))
+                        if (this.lstviews.Contains(file))
                         {
-                            // flag limits the duplicate warning to one message box per drop. A
+                            // msgflag limits the duplicate warning to one message box per drop. A
                             // single-file drop names the file; a multi-file drop shows one general
                             // notice.
-                            if (flag && array.Length == 1)
+                            if (msgflag && files.Length == 1)
                             {
-                                flag = false;
-                                MessageBox.Show(Path.GetFileName(text) + " 文件已经存在，不能重复添加", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                msgflag = false;
+                                MessageBox.Show(Path.GetFileName(file) + " 文件已经存在，不能重复添加", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             else
                             {
-                                if (flag && array.Length != 1)
+                                if (msgflag && files.Length != 1)
                                 {
-                                    flag = false;
+                                    msgflag = false;
                                     MessageBox.Show("系统将自动删除重复的文件", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
                             }
                         }
                         else
                         {
-                            ItemInfomation itemInfomation = new ItemInfomation(text);
-                            itemInfomation.FileSize = this.MassSizeByFileName(text);
-                            itemInfomation.CompressSize = "";
+                            ItemInfomation item = new ItemInfomation(file);
+                            item.FileSize = this.MassSizeByFileName(file);
+                            item.CompressSize = "";
                             // The extension is kept without its dot, which is replaced by a space.
                             // For example, ".pdf" becomes " pdf".
-                            itemInfomation.FileFormat = Path.GetExtension(text).Replace('.', ' ');
-                            itemInfomation.CompressionRatio = "";
-                            this.listViewPlus1.AddFile(itemInfomation);
-                            this.lstviews.Add(text);
+                            item.FileFormat = Path.GetExtension(file).Replace('.', ' ');
+                            item.CompressionRatio = "";
+                            this.listViewPlus1.AddFile(item);
+                            this.lstviews.Add(file);
                             this.listViewPlus1.View = View.Details;
                             this.listViewPlus1.BackgroundImage = null;
                         }
@@ -875,20 +845,20 @@ namespace LANRONOR
                     this.pl_view.Visible = false;
                     return;
                 }
-                string text = this.ini.Read_ini("loginkey", "Node");
+                string openid = this.ini.Read_ini("loginkey", "Node");
                 // Long IDs and nicknames are cut for the small panel. For example, a 14-character
                 // ID shows as its first 10 characters plus "..".
-                if (text.Length > 10)
+                if (openid.Length > 10)
                 {
-                    text = text.Substring(0, 10) + "..";
+                    openid = openid.Substring(0, 10) + "..";
                 }
-                this.lblID.Text = text;
-                string text2 = this.ini.Read_ini("nickname", "Node");
-                if (text2.Length > 8)
+                this.lblID.Text = openid;
+                string nickname = this.ini.Read_ini("nickname", "Node");
+                if (nickname.Length > 8)
                 {
-                    text2 = text2.Substring(0, 8) + "..";
+                    nickname = nickname.Substring(0, 8) + "..";
                 }
-                this.lblName.Text = text2;
+                this.lblName.Text = nickname;
                 this.pbIMG.Image = this.btnUmlLogin.ButtonImage;
                 if (!this.isReg)
                 {
@@ -901,22 +871,20 @@ namespace LANRONOR
                 {
                     // If the status label already holds a date, the membership date is not fetched
                     // again. Only the first open queries it.
-                    string text3 = this.lblState.Text;
                     DateTime dateTime;
-                    bool flag = DateTime.TryParse(text3, out dateTime);
-                    if (!flag)
+                    if (!DateTime.TryParse(this.lblState.Text, out dateTime))
                     {
-                        text = this.ini.Read_ini("loginkey", "Node");
-                        if (!string.IsNullOrEmpty(text))
+                        openid = this.ini.Read_ini("loginkey", "Node");
+                        if (!string.IsNullOrEmpty(openid))
                         {
-                            string userDate = Common.GetUserDate(text);
+                            string userDate = Common.GetUserDate(openid);
                             // This marker string means no expiry date is known. The membership is
                             // then shown only as active.
                             if (userDate != "lanronor_null")
                             {
-                                DateTime dateTime2;
-                                DateTime.TryParse(userDate, out dateTime2);
-                                this.lblState.Text = dateTime2.ToString("yyyy-MM-dd");
+                                DateTime date;
+                                DateTime.TryParse(userDate, out date);
+                                this.lblState.Text = date.ToString("yyyy-MM-dd");
                                 this.lblState.ForeColor = Color.FromArgb(207, 157, 52);
                                 this.lblviptxt.ForeColor = Color.FromArgb(207, 157, 52);
                                 this.ViPSet();
@@ -964,7 +932,7 @@ namespace LANRONOR
 
         private void ucMerge2_MouseClick(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left)
             {
                 string videoPath = Common.GetVideoPath();
                 // When no local video converter path is found, it is downloaded instead. A
@@ -1036,9 +1004,8 @@ namespace LANRONOR
 
         private void listViewPlus1_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
-            ItemInfomation itemInfomation = (ItemInfomation)e.Item.Tag;
-            string fileFullPath = itemInfomation.FileFullPath;
-            if (this.IsMatched(fileFullPath, this.format))
+            ItemInfomation item = (ItemInfomation)e.Item.Tag;
+            if (this.IsMatched(item.FileFullPath, this.format))
             {
                 try
                 {
@@ -1054,7 +1021,7 @@ namespace LANRONOR
                         {
                             // A size not stored yet is the real image dimension. Disposing
                             // releases the file handle.
-                            Bitmap bitmap = new Bitmap(itemInfomation.FileFullPath);
+                            Bitmap bitmap = new Bitmap(item.FileFullPath);
                             width = width ?? bitmap.Size.Width;
                             height = height ?? bitmap.Size.Height;
                             bitmap.Dispose();
@@ -1073,7 +1040,7 @@ namespace LANRONOR
         {
             if (this.format == HomeInfo.FORMAT.File2IMG && this.listViewPlus1.Items.Count > 0)
             {
-                bool flag = false;
+                bool selected = false;
                 for (int i = 0; i < this.listViewPlus1.Items.Count; i++)
                 {
                     // Every listed file is loaded as a bitmap on each keystroke. A non-image item
@@ -1083,38 +1050,38 @@ namespace LANRONOR
                     int width = bitmap.Size.Width;
                     int height = bitmap.Size.Height;
                     bitmap.Dispose();
-                    double num = 1.0;
-                    // If the text does not parse, TryParse sets num to 0 and overwrites the 1.0
-                    // default. The result is 0x0 sizes, not the original sizes.
-                    double.TryParse(this.txtProportion.Text, out num);
+                    double proportion = 1.0;
+                    // If the text does not parse, TryParse sets proportion to 0 and overwrites the
+                    // 1.0 default. The result is 0x0 sizes, not the original sizes.
+                    double.TryParse(this.txtProportion.Text, out proportion);
                     // The percentage becomes a factor. For example, 50 gives 0.5, so a 1920x1080
                     // image gets "960" and "540".
-                    double num2 = num / 100.0;
+                    double scale = proportion / 100.0;
                     // Each item stores its target width and height as strings in the Tag of
                     // sub-items 1 and 2. The selection handler and the width/height boxes read and
                     // write these same slots.
-                    this.listViewPlus1.Items[i].SubItems[1].Tag = (width * num2).ToString("F0");
-                    this.listViewPlus1.Items[i].SubItems[2].Tag = (height * num2).ToString("F0");
+                    this.listViewPlus1.Items[i].SubItems[1].Tag = (width * scale).ToString("F0");
+                    this.listViewPlus1.Items[i].SubItems[2].Tag = (height * scale).ToString("F0");
                     if (this.listViewPlus1.Items[i].Selected)
                     {
-                        flag = true;
-                        this.txtWidth.Text = (width * num2).ToString("F0");
-                        this.txtHeight.Text = (height * num2).ToString("F0");
+                        selected = true;
+                        this.txtWidth.Text = (width * scale).ToString("F0");
+                        this.txtHeight.Text = (height * scale).ToString("F0");
                     }
                 }
                 // If nothing is selected, the boxes show the first item's scaled size. That item's
                 // stored tags were already set in the loop above.
-                if (!flag)
+                if (!selected)
                 {
-                    Bitmap bitmap2 = new Bitmap(((ItemInfomation)this.listViewPlus1.Items[0].Tag).FileFullPath);
-                    int width2 = bitmap2.Size.Width;
-                    int height2 = bitmap2.Size.Height;
-                    bitmap2.Dispose();
-                    double num3 = 1.0;
-                    double.TryParse(this.txtProportion.Text, out num3);
-                    double num4 = num3 / 100.0;
-                    this.txtWidth.Text = (width2 * num4).ToString("F0");
-                    this.txtHeight.Text = (height2 * num4).ToString("F0");
+                    Bitmap bitmap = new Bitmap(((ItemInfomation)this.listViewPlus1.Items[0].Tag).FileFullPath);
+                    int width = bitmap.Size.Width;
+                    int height = bitmap.Size.Height;
+                    bitmap.Dispose();
+                    double proportion = 1.0;
+                    double.TryParse(this.txtProportion.Text, out proportion);
+                    double scale = proportion / 100.0;
+                    this.txtWidth.Text = (width * scale).ToString("F0");
+                    this.txtHeight.Text = (height * scale).ToString("F0");
                 }
             }
         }
@@ -1123,10 +1090,10 @@ namespace LANRONOR
         {
             if (e.Button == MouseButtons.Left)
             {
-                string pDF360Path = Common.GetPDF360Path();
+                string pdf360Path = Common.GetPDF360Path();
                 // When no PDF converter path is found, it is downloaded, the same way as the video
                 // converter.
-                if (string.IsNullOrEmpty(pDF360Path))
+                if (string.IsNullOrEmpty(pdf360Path))
                 {
                     this.progressBar1.Visible = true;
                     this.ucLANRONOR.Visible = false;
@@ -1135,9 +1102,9 @@ namespace LANRONOR
                 }
                 try
                 {
-                    string text = "";
+                    string args = "";
                     // The argument passed is a quoted empty string.
-                    Process.Start(pDF360Path, "\"" + text + "\"");
+                    Process.Start(pdf360Path, "\"" + args + "\"");
                 }
                 catch
                 {
@@ -1206,8 +1173,7 @@ namespace LANRONOR
         {
             // The hover images change only while no one is logged in. A logged-in button keeps its
             // avatar.
-            string text = this.ini.Read_ini("loginkey", "Node");
-            if (string.IsNullOrWhiteSpace(text))
+            if (string.IsNullOrWhiteSpace(this.ini.Read_ini("loginkey", "Node")))
             {
                 this.btnUmlLogin.ButtonImage = Resources.registerhover;
             }
@@ -1215,8 +1181,7 @@ namespace LANRONOR
 
         private void btnUmlLogin_MouseLeave(object sender, EventArgs e)
         {
-            string text = this.ini.Read_ini("loginkey", "Node");
-            if (string.IsNullOrWhiteSpace(text))
+            if (string.IsNullOrWhiteSpace(this.ini.Read_ini("loginkey", "Node")))
             {
                 this.btnUmlLogin.ButtonImage = Resources.register;
             }
