@@ -18,7 +18,6 @@ public class ZipExample
     /// <param name="comment">Zip格式注释</param>
     public static void ZipFiles(string topDirectoryName, string zipedFileName, int compresssionLevel, string password, string comment)
     {
-        string filePath;
         // FileMode.Create overwrites an existing archive.
         using (ZipOutputStream zipOutStream = new ZipOutputStream(File.Open(zipedFileName, FileMode.Create)))
         {
@@ -34,9 +33,8 @@ public class ZipExample
             // name, so two files with the same name in different folders produce duplicate entry
             // names.
             string[] filesArray = Directory.GetFiles(topDirectoryName, "*.jpg", SearchOption.AllDirectories);
-            foreach (string filePathTemp in filesArray)
+            foreach (string filePath in filesArray)
             {
-                filePath = filePathTemp;
                 if (File.Exists(filePath))
                 {
                     FileInfo fi = new FileInfo(filePath);

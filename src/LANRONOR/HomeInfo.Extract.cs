@@ -422,8 +422,7 @@ namespace LANRONOR
         private void trackBar1_Scroll(object sender, EventArgs e)
         {
             // The displayed quality value is never below 1, even when the track bar sits at 0.
-            int val = 1;
-            val = this.trackBar1.Value;
+            int val = this.trackBar1.Value;
             if (val <= 0)
             {
                 val = 1;
@@ -615,15 +614,14 @@ namespace LANRONOR
                         // minute, second and millisecond, not a timestamp; 10:20:30.400 gives
                         // 10+20+30+400 = "_460". Different times can give the same sum, so a
                         // suffixed folder that exists too gets a further suffix.
-                        targetName = fileName + "_" + (DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond); ;
+                        targetName = fileName + "_" + (DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond);
 
                     }
-                    string pass = "";
                     // The 7z-style command line is "x <archive> -o<target> -aoa": x keeps the
                     // stored folder paths, -o has no space before the path, and -aoa overwrites
                     // every existing file without asking, so the background thread never waits on
                     // a prompt.
-                    pass = $" x {"\"" + item + "\""} -o{"\"" + targetName + "\""} -aoa";
+                    string pass = $" x {"\"" + item + "\""} -o{"\"" + targetName + "\""} -aoa";
                     if (txtJieYaPwd.Text != "")
                     {
                         // Double quotes are stripped from the password so it cannot end the quoted
@@ -731,7 +729,7 @@ namespace LANRONOR
                     string zip = ".zip";
                     string rar = ".rar";
                     string z7 = ".7z";
-                    string tar = ".tar"; ;
+                    string tar = ".tar";
                     string wim = ".wim";
                     string bz2 = ".bz2";
                     string gz = ".gz";
@@ -868,11 +866,11 @@ namespace LANRONOR
                         destPath = Path.Combine(destPath, "temp\\");
                         // The temp folder is deleted and created again on each pick, so only files
                         // from the latest pick stay in it.
-                        if (Directory.Exists(destPath))//✔️ 先删除temp文件夹，防止多选的时候，重复加入文件。
+                        if (Directory.Exists(destPath))// 先删除temp文件夹，防止多选的时候，重复加入文件。
                         {
                             CleartDir(destPath);
                         }
-                        if (!Directory.Exists(destPath))//✔️
+                        if (!Directory.Exists(destPath))
                         {
                             Directory.CreateDirectory(destPath);
                         }
@@ -912,7 +910,7 @@ namespace LANRONOR
                                 return;
                             }
                         }
-                        dest_name = Path.GetFileNameWithoutExtension(dest_name);//✔️ 以文件的名字当做zip包默认名字。
+                        dest_name = Path.GetFileNameWithoutExtension(dest_name);// 以文件的名字当做zip包默认名字。
                     }
                 }
             }
@@ -924,7 +922,7 @@ namespace LANRONOR
      /// <param name="targetDir"></param>
         public void CleartDir(string targetDir)
         {
-            //✔️ 清空temp文件夹中的内容，防止重复加入文件。
+            // 清空temp文件夹中的内容，防止重复加入文件。
             string[] files = Directory.GetFiles(targetDir);
             string[] dirs = Directory.GetDirectories(targetDir);
 

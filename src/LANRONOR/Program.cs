@@ -63,7 +63,6 @@ namespace LANRONOR
                     Mutex sMutex = new Mutex(false, "WinCompress360", out bol);
                     if (!bol)
                     {
-                        ZipCommon zcom1 = new ZipCommon();
                         string tempPath = AppDomain.CurrentDomain.BaseDirectory;
                         // The trailing backslash lets later code build paths by plain string
                         // concatenation, e.g. "...\ziptemp\" + "a.txt".

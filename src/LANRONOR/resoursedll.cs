@@ -54,12 +54,12 @@ namespace LANRONOR
                     try
                     {
                         var stream = selfAssembly.GetManifestResourceStream(resName);
-                        byte[] stream1 = new byte[stream.Length];
-                        stream.Read(stream1, 0, (int)stream.Length);
+                        byte[] bytes = new byte[stream.Length];
+                        stream.Read(bytes, 0, (int)stream.Length);
                         stream.Close();
                         // Every embedded dll is loaded right away. A resource that fails to load
                         // is skipped without notice.
-                        Assembly assembly = System.Reflection.Assembly.Load(stream1);
+                        Assembly assembly = System.Reflection.Assembly.Load(bytes);
                         // When two resources have the same full name, the first one is kept.
                         if (Dlls.ContainsKey(assembly.FullName)) continue;
                         Dlls[assembly.FullName] = assembly;
