@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -83,6 +86,33 @@ namespace LANRONOR.Tests
                     Assert.Equal("", new Ini_config("Configuration.ini").Read_ini("loginkey", "Node"));
                     Assert.True(home.btnActivate.Visible && !home.btnUmlLogin.Visible && !home.btnBuy.Visible);
                     Assert.Equal(3, home.pageSizeNum);
+                }
+            });
+        }
+
+        [Fact]
+        public void SavedLoginAtStartOpensTheAccountPanelAndLogsOut()
+        {
+            App.Keeping(() =>
+            {
+                string ini = Path.Combine(App.Dir, "Configuration.ini");
+                File.WriteAllText(ini, "[Node]\nlogintype=3\nloginkey=13900000006\nnickname=13900000006\n");
+                using (Process program = App.Start(server.Proxy))
+                {
+                    try
+                    {
+                        // The account button stands at (690, 4), 120 x 32; its panel's 退出登录 at (870, 310).
+                        Process.Start("xdotool", "search --sync --onlyvisible --name Compress360 sleep 3 mousemove --window %1 750 20 click 1 sleep 1 mousemove --window %1 890 319 click 1").WaitForExit();
+                        for (int i = 0; i < 50 && File.ReadAllText(ini).Contains("loginkey=13900000006"); i++)
+                        {
+                            Thread.Sleep(200);
+                        }
+                        Assert.Equal("", new Ini_config("Configuration.ini").Read_ini("loginkey", "Node"));
+                    }
+                    finally
+                    {
+                        program.Kill();
+                    }
                 }
             });
         }

@@ -41,9 +41,7 @@ namespace LANRONOR.Tests
             {
                 string ini = Path.Combine(App.Dir, "Configuration.ini");
                 File.WriteAllText(ini, "[Node]\nCType=1\nInitDir=/srv/kept\nNcSelect=9\n");
-                ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(App.Dir, "Compress360.exe") + "\"") { UseShellExecute = false };
-                start.EnvironmentVariables["http_proxy"] = server.Proxy;
-                using (Process program = Process.Start(start))
+                using (Process program = App.Start(server.Proxy))
                 {
                     try
                     {

@@ -124,6 +124,14 @@ namespace LANRONOR.Tests
             return home;
         }
 
+        /// <summary>Starts the built program as its own process, pointed at the stand-in as run.sh does.</summary>
+        public static Process Start(string proxy)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(Dir, "Compress360.exe") + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["http_proxy"] = proxy;
+            return Process.Start(start);
+        }
+
         public static MouseEventArgs LeftClick(int x = 1, int y = 1)
         {
             return new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
