@@ -101,8 +101,9 @@ namespace LANRONOR.Tests
                 {
                     try
                     {
-                        // The account button stands at (690, 4), 120 x 32; its panel's 退出登录 at (870, 310).
-                        Process.Start("xdotool", "search --sync --onlyvisible --name Compress360 sleep 3 mousemove --window %1 750 20 click 1 sleep 1 mousemove --window %1 890 319 click 1").WaitForExit();
+                        // The account button stands at (690, 4), 120 x 32; its panel's 退出登录 at (170, 270), 60 x 18.
+                        App.ClickWhenShown("120x32+690+4");
+                        App.ClickWhenShown("60x18+170+270");
                         for (int i = 0; i < 50 && File.ReadAllText(ini).Contains("loginkey=13900000006"); i++)
                         {
                             Thread.Sleep(200);

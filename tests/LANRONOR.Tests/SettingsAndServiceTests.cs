@@ -46,7 +46,7 @@ namespace LANRONOR.Tests
                     try
                     {
                         // pbClosed stands at (930, 8), 24 x 24, in the main window's title bar.
-                        Process.Start("xdotool", "search --sync --onlyvisible --name Compress360 sleep 1 mousemove --window %1 942 20 click 1").WaitForExit();
+                        App.ClickWhenShown("24x24+930+8");
                         Assert.True(program.WaitForExit(20000), "the program still runs after its close button");
                     }
                     finally

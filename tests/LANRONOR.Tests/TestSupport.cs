@@ -132,6 +132,40 @@ namespace LANRONOR.Tests
             return Process.Start(start);
         }
 
+        /// <summary>
+        /// Clicks the started program's control that stands at the given place in its parent
+        /// ("24x24+930+8", as xwininfo gives it) a second after that control shows, so that no
+        /// click is lost while the program is still starting or painting it.
+        /// </summary>
+        public static void ClickWhenShown(string place)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (DateTime.Now < end)
+            {
+                foreach (string line in Output("xwininfo", "-root -tree").Split('\n').Where(l => l.Contains(" " + place + " ")))
+                {
+                    string window = line.Trim().Split(' ')[0];
+                    if (Output("xwininfo", "-id " + window).Contains("IsViewable"))
+                    {
+                        Output("xdotool", "mousemove --window " + window + " 10 10 sleep 1 click 1");
+                        return;
+                    }
+                }
+                Thread.Sleep(200);
+            }
+            throw new TimeoutException(place + " did not show");
+        }
+
+        private static string Output(string program, string arguments)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text;
+            }
+        }
+
         public static MouseEventArgs LeftClick(int x = 1, int y = 1)
         {
             return new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
